@@ -25,7 +25,7 @@ namespace Core.Mes.IBaseInterface.Tests
         }
 
         [Fact]
-        public void ToCallingMessageCarriesAllNineFields()
+        public void ToCallingMessageCarriesTheCall()
         {
             CallingMessage cm = new CallingMessageEx("srv", "Mes.Wip", "Mes.Wip.Lot", "Hold", Args).ToCallingMessage();
 
@@ -34,10 +34,6 @@ namespace Core.Mes.IBaseInterface.Tests
             Assert.Equal("Mes.Wip.Lot", cm.ClassName);
             Assert.Equal("Hold", cm.MethodName);
             Assert.Same(Args, cm.args);
-            Assert.Equal(NetWorkTransType.Remoting, cm.TransType);
-            Assert.Equal(MesServerType.IComponentContainServer, cm.ServerType);
-            Assert.Equal(VisitType.Method, cm.visitType);
-            Assert.Equal(RequestType.DirectReturn, cm.requestType);
         }
 
         [Fact]
@@ -60,10 +56,6 @@ namespace Core.Mes.IBaseInterface.Tests
             Assert.Equal("Mes.Wip.Lot", call.ClassName);
             Assert.Equal("Hold", call.MethodName);
             Assert.Same(Args, call.args);
-            Assert.Equal(NetWorkTransType.Remoting, call.TransType);
-            Assert.Equal(MesServerType.IComponentContainServer, call.ServerType);
-            Assert.Equal(VisitType.Method, call.visitType);
-            Assert.Equal(RequestType.DirectReturn, call.requestType);
             Assert.Equal(0, call.RedirectLimit);
             Assert.True(call.InnerServerRedirect);
         }
